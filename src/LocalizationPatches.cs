@@ -11,7 +11,7 @@ namespace LocalizationCache
         /// parse. A language with no entry falls through to the normal load.
         /// </summary>
         [HarmonyPatch(typeof(Localization), nameof(Localization.LoadCSV)), HarmonyPrefix, HarmonyPriority(Priority.VeryHigh)]
-        public static bool SetupLanguage_Prefix(Localization __instance, string language, ref bool __result)
+        public static bool LoadCSV_Prefix(Localization __instance, string language, ref bool __result)
         {
             if (!languageTranslations.TryGetValue(language, out var translations))
             {
@@ -29,7 +29,7 @@ namespace LocalizationCache
         /// success.
         /// </summary>
         [HarmonyPatch(typeof(Localization), nameof(Localization.LoadCSV)), HarmonyPostfix, HarmonyPriority(Priority.Last)]
-        public static void SetupLanguage_Postfix(Localization __instance, string language, bool __result)
+        public static void LoadCSV_Postfix(Localization __instance, string language, bool __result)
         {
             if (__result)
             {
